@@ -36,7 +36,7 @@ namespace NORSATIX.Isor.Integration.Interfaces
 			CommunicationObject<comGetStatusRequest, comGetStatusResponse> co;
 			// Uses the caller-supplied confKey, so an unknown key surfaces here as a false return
 			// with a null response.
-			if (null == (co = GetCommunicationObject(cultureString, request, confKey, ApplicationServiceMethodCodes.TIF_00001_GetStatus, ref result)))
+			if (null == (co = GetCommunicationObject<comGetStatusRequest, comGetStatusResponse>(cultureString, request, confKey, ApplicationServiceMethodCodes.TIF_00001_GetStatus, ref result)))
 				return retVal;
 
 			var sw = 0;

@@ -7,6 +7,13 @@ namespace NORSATIX.Isor.Integration.Interfaces
 	public class IntegrationInterfaceObjectBase
 	{
 		/// <summary>
+		/// Kódy výsledku výměny se sběrnicí (InterfaceResponseHelper).
+		/// </summary>
+		public const int ResponseOk = 0;
+		public const int ResponseError = 1;
+		public const int ResponseFatal = 2;
+
+		/// <summary>
 		/// Returns true with the serialized request in result; otherwise returns false and result
 		/// holds the error text.
 		/// </summary>

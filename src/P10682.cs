@@ -32,7 +32,7 @@ namespace NORSATIX.Isor.Integration.Interfaces
 			CommunicationObject<getInterestRateDetailsRequest, getInterestRateDetailsResponse> co;
 			// On failure GetCommunicationObject writes its message into result, and the method
 			// returns false with a null response.
-			if (null == (co = GetCommunicationObject(cultureString, request, TIFServicesConfigurationManager.TifConfigurationKey_ODM, ApplicationServiceMethodCodes.LOA_00010_GetInterestRateDetails, ref result)))
+			if (null == (co = GetCommunicationObject<getInterestRateDetailsRequest, getInterestRateDetailsResponse>(cultureString, request, TIFServicesConfigurationManager.TifConfigurationKey_ODM, ApplicationServiceMethodCodes.LOA_00010_GetInterestRateDetails, ref result)))
 				return retVal;
 
 			getInterestRateDetailsResponse responseLoc = null;

@@ -31,7 +31,7 @@ namespace NORSATIX.Isor.Integration.Interfaces
 			CommunicationObject<crtCollateralRequest, crtCollateralResponse> co;
 
 			// Returns null, leaving GetCommunicationObject's message in result.
-			if (null == (co = GetCommunicationObject(cultureString, request, TIFServicesConfigurationManager.TifConfigurationKey_ODM, ApplicationServiceMethodCodes.CTL_00001_CrtCollateral, ref result)))
+			if (null == (co = GetCommunicationObject<crtCollateralRequest, crtCollateralResponse>(cultureString, request, TIFServicesConfigurationManager.TifConfigurationKey_ODM, ApplicationServiceMethodCodes.CTL_00001_CrtCollateral, ref result)))
 				return retVal;
 
 			var sw = 0;

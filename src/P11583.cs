@@ -25,7 +25,7 @@ namespace NORSATIX.Isor.Integration.Interfaces
 			string resultLoc;
 
 			CommunicationObject<accountPlanGetDetailedListRequest, accountPlanGetDetailedListResponse> co;
-			if (null == (co = GetCommunicationObject(cultureString, request, TIFServicesConfigurationManager.TifConfigurationKey_ESS, ApplicationServiceMethodCodes.SAL_00012_AccountPlanGetDetailedList, ref result)))
+			if (null == (co = GetCommunicationObject<accountPlanGetDetailedListRequest, accountPlanGetDetailedListResponse>(cultureString, request, TIFServicesConfigurationManager.TifConfigurationKey_ESS, ApplicationServiceMethodCodes.SAL_00012_AccountPlanGetDetailedList, ref result)))
 				return retVal;
 
 			const int sw = 0;
