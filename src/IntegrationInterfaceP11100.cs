@@ -233,7 +233,7 @@ namespace NORSATIX.Isor.Integration.Interfaces {
             if (object.ReferenceEquals(co, null)) { return retVal; }
             
             // kod implementace integrace
-            int sw = 2;
+            int sw = 0;
             
             Integration.ESB.LOA_00013.CrtAccountResponse response = null;
             string resultLoc = null;

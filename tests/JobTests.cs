@@ -94,10 +94,10 @@ namespace NORSATIX.Isor.Integration.Interfaces.Tests
 		}
 
 		[Fact]
-		public void CrtAccount_ReturnsTheValueOfItsMode()
+		public void CrtAccount_ReturnsTheAccountNumber()
 		{
 			bus.Answer("LOA_00013_CrtAccount", "<CrtAccountResponse><response><accountNumber>987</accountNumber></response></CrtAccountResponse>");
-			Assert.Equal(2L, P10667.LOA_00013_CrtAccount("cs-CZ", new CrtAccountRequest(), ref result));
+			Assert.Equal(987L, P10667.LOA_00013_CrtAccount("cs-CZ", new CrtAccountRequest(), ref result));
 		}
 
 		[Fact]
