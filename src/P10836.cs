@@ -45,10 +45,10 @@ namespace NORSATIX.Isor.Integration.Interfaces
 					// Fatal and error return the numeric value of the response code itself, not
 					// null.
 					case ResponseFatal:
-						retVal = (long)ResponseFatal;
+						retVal = ResponseFatal;
 						break;
 					case ResponseError:
-						retVal = (long)ResponseError;
+						retVal = ResponseError;
 						break;
 					case ResponseOk:
 						// Each missing level (response object, its content, the identifier) leaves
