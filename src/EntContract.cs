@@ -249,18 +249,18 @@ namespace NORSATIX.Isor.Integration.Interfaces
 
 				operationStep = "Serialize request";
 				int resultEntContract = 0;
-				entContractResponse entContractResponse1 = null;
+				entContractResponse entContractOkResponse = null;
 				entContractResponse entContractFailResponse = null;
 				string resultDescriptionEntContract = null;
 
 				operationStep = "HandleResponse";
-				// The first callback stores the response in entContractResponse1 and the second in
+				// The first callback stores the response in entContractOkResponse and the second in
 				// entContractFailResponse. result and resultDescriptionEntContract are filled by
 				// reference.
 				InterfaceResponseHelper.HandleResponse(resultEntContract, co
 					, () =>
 					{
-						entContractResponse1 = co.ResponseData;
+						entContractOkResponse = co.ResponseData;
 					},
 					() =>
 					{
@@ -282,7 +282,7 @@ namespace NORSATIX.Isor.Integration.Interfaces
 						return false;
 					}
 				}
-				if (entContractResponse1 == null || entContractResponse1.response == null)
+				if (entContractOkResponse == null || entContractOkResponse.response == null)
 				{
 					if (!String.IsNullOrEmpty(resultDescriptionEntContract))
 					{
